@@ -33,10 +33,11 @@ public class Scene
             HintOne_ = new GameObject[100], HintTwo_ = new GameObject[100], HintThree_ = new GameObject[100],
         });
         Components.Add(new Manager());
-        Components.Add(new UIScripts());
+        Components.Add(new UIScripts { countText = new Text(), unlockAchievementId = "clicker", incrementAchievementId = "steady_clicker" });
         Components.Add(new Playscripts());
         Send("Awake");
         Send("Start");
+        Send("Update");
     }
 
     public void Send(string message)

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
+using GooglePlayGames;
 
 public class Playscripts : MonoBehaviour
 {
@@ -36,6 +37,11 @@ public class Playscripts : MonoBehaviour
     // meth for incrementing achievements - pass static otherwise you will have to give it an instance when calling it
     public static void IncrementAchievements(string id, int steptoIncremnt)
     {
+        PlayGamesPlatform.Instance.IncrementAchievement(id, steptoIncremnt, (bool success) =>
+        {
+            // handle your success or failure
+
+        });
     }
 
     // Buildt in interface for viewing achievements and leaerboards

@@ -9,6 +9,12 @@ public class UIScripts : MonoBehaviour {
 
     #endregion // Singleton 
 
+    public Text countText;
+
+    public string unlockAchievementId;
+
+    public string incrementAchievementId;
+
     // Use this for initialization
     private void Start ()
     {
@@ -22,14 +28,17 @@ public class UIScripts : MonoBehaviour {
 
     public void Restart()
     {
+        Manager.Instance.Restart();
     }
 
     public void Increment()
     {
+        Playscripts.IncrementAchievements(incrementAchievementId, 1);
     }
 
     public void Unlock()
     {
+        Playscripts.UnlockAchievement(unlockAchievementId);
     }
     public void ShowAchivement()
     {
@@ -42,6 +51,6 @@ public class UIScripts : MonoBehaviour {
 
     private void Update()
     {
-        
+        countText.text = Manager.Counter.ToString();
     }
 }

@@ -9,6 +9,7 @@ namespace UnityEngine
 {
     public static class Social
     {
+        // PlayGamesPlatform adds its increments here too.
         internal static readonly Dictionary<string, double> progress = new();
 
         static readonly Dictionary<string, long> scores = new();

@@ -1,29 +1,10 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The stand-ins keep static state: one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class QuizTests
+public class QuizTests : SceneTest
 {
-    protected readonly StringWriter output = new();
-
-    // Each test begins with empty PlayerPrefs of its own and the console captured; it lays out the scene itself.
-    public QuizTests()
-    {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "quiz-tests-playerprefs.txt"));
-        File.Delete(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
-        Console.SetOut(output);
-        Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
-    }
-
-    static string[] Active(string prefix) => GameObject.Loaded.Where(o => o.activeSelf && o.name.StartsWith(prefix)).Select(o => o.name).ToArray();
-
-    static bool IsActive(string name) => Active(name).Contains(name);
-
     static ManagerScripts Quiz(Scene scene) => (ManagerScripts)scene.Components[0];
 
     [Fact]
