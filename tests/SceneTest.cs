@@ -14,7 +14,7 @@ public abstract class SceneTest
     // Each test begins with empty PlayerPrefs of its own and the console captured; it lays out the scene itself.
     protected SceneTest()
     {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "quiz-tests-playerprefs.txt"));
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "game-tests-playerprefs.txt"));
         File.Delete(Environment.GetEnvironmentVariable("PLAYERPREFS_FILE"));
         Console.SetOut(output);
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
