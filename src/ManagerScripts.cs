@@ -143,6 +143,8 @@ public class ManagerScripts : MonoBehaviour
 
             hintText.text = (hintPnts).ToString();
 
+            PlayerPrefs.SetInt("hintpoints", hintPnts);
+
             ButtonCorrect();
 
             continue_.SetActive(false);
@@ -228,6 +230,8 @@ public class ManagerScripts : MonoBehaviour
 			setting = true;
 		}else
 		{
+            Time.timeScale = 1;
+
 			settings.SetActive(false);
 
 			setting = false;

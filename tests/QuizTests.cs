@@ -64,7 +64,7 @@ public class QuizTests : SceneTest
         scene.Click("ManagerScripts.ButtonWrong");
         Assert.True(IsActive("Continue"));
         scene.Click("ManagerScripts.ContinueYes");
-        Assert.Equal(("0", "1"), (quiz.hintText.text, quiz.scoreText.text));
+        Assert.Equal(("0", "1", 0), (quiz.hintText.text, quiz.scoreText.text, PlayerPrefs.GetInt("hintpoints")));
         Assert.False(IsActive("Continue"));
         scene.Click("ManagerScripts.ButtonWrong");
         scene.Click("ManagerScripts.ContinueYes");
@@ -119,7 +119,7 @@ public class QuizTests : SceneTest
         scene.Click("ManagerScripts.SettingBtn");
         Assert.Equal((true, 0f), (IsActive("SettingsMenu"), Time.timeScale));
         scene.Click("ManagerScripts.SettingBtn");
-        Assert.False(IsActive("SettingsMenu"));
+        Assert.Equal((false, 1f), (IsActive("SettingsMenu"), Time.timeScale));
         scene.Click("ManagerScripts.SettingBtn");
         scene.Click("ManagerScripts.Credits");
         Assert.Equal((true, false), (IsActive("Credits"), IsActive("SettingsMenu")));
