@@ -7,11 +7,11 @@ public class ManagerScripts : MonoBehaviour
 {
 
     // Defining Private, Public variables here
-    private GameObject QuizOne__;
+    private GameObject quiz1;
     
-    private GameObject QuizTwo__;
+    private GameObject quiz2;
 
-    private GameObject QuizThree__;
+    private GameObject quiz3;
 
     public AudioSource source;
 
@@ -27,7 +27,7 @@ public class ManagerScripts : MonoBehaviour
 
     private int Score;
 
-    private int RamdomQuiz;
+    private int RandomQuiz;
 
     private int ads;
 
@@ -93,11 +93,11 @@ public class ManagerScripts : MonoBehaviour
     void Start()
     {
         //quiz scene
-        QuizOne__= GameObject.Find("Quiz1");
+        quiz1= GameObject.Find("Quiz1");
 
-        QuizTwo__ = GameObject.Find("Quiz2");
+        quiz2 = GameObject.Find("Quiz2");
 
-        QuizThree__ = GameObject.Find("Quiz3");
+        quiz3 = GameObject.Find("Quiz3");
 
         continue_ = GameObject.Find("Continue");
 
@@ -382,15 +382,15 @@ public class ManagerScripts : MonoBehaviour
         //random length two call
         randomlength = PlayerPrefs.GetInt("randomlength");
         
-        RamdomQuiz = UnityEngine.Random.Range(0, randomlength);
+        RandomQuiz = UnityEngine.Random.Range(0, randomlength);
 
-         Debug.Log(RamdomQuiz + "random");
+         Debug.Log(RandomQuiz + "random");
 
-        if (RamdomQuiz == 0)
+        if (RandomQuiz == 0)
         {
-            QuizOne__.SetActive(true);
+            quiz1.SetActive(true);
 
-            QuizTwo__.SetActive(false);
+            quiz2.SetActive(false);
            
 
             int i = UnityEngine.Random.Range(0, 100);
@@ -401,11 +401,11 @@ public class ManagerScripts : MonoBehaviour
 
             PlayerPrefs.SetInt("Quizz", i);
         }
-        else if (RamdomQuiz == 1)
+        else if (RandomQuiz == 1)
         {
-            QuizTwo__.SetActive(true);
+            quiz2.SetActive(true);
 
-            QuizOne__.SetActive(false);
+            quiz1.SetActive(false);
            
             int i = UnityEngine.Random.Range(0, 100);
 
@@ -415,12 +415,12 @@ public class ManagerScripts : MonoBehaviour
 
             PlayerPrefs.SetInt("Quizz", i);
         }
-        else if (RamdomQuiz == 2)
+        else if (RandomQuiz == 2)
         {
-            QuizTwo__.SetActive(false);
+            quiz2.SetActive(false);
 
-            QuizOne__.SetActive(false);
-            QuizThree__.SetActive(true);
+            quiz1.SetActive(false);
+            quiz3.SetActive(true);
 
             int i = UnityEngine.Random.Range(0, 100);
 
@@ -431,7 +431,7 @@ public class ManagerScripts : MonoBehaviour
             PlayerPrefs.SetInt("Quizz", i);
         }
 
-        PlayerPrefs.SetInt("Quiz", RamdomQuiz);
+        PlayerPrefs.SetInt("Quiz", RandomQuiz);
     }
 
     private void QuizFalse()
