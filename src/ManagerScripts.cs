@@ -111,7 +111,7 @@ public class ManagerScripts : MonoBehaviour
 
         scoreText.text = Score.ToString();
 
-        hintText.text = (hintPnts).ToString();
+        hintText.text = hintPnts.ToString();
 
         credits = GameObject.Find("Credits");
 
@@ -141,7 +141,7 @@ public class ManagerScripts : MonoBehaviour
         {
             hintPnts -= 10;
 
-            hintText.text = (hintPnts).ToString();
+            hintText.text = hintPnts.ToString();
 
             PlayerPrefs.SetInt("hintpoints", hintPnts);
 
@@ -182,7 +182,7 @@ public class ManagerScripts : MonoBehaviour
             {
                 Advertisement.Show("rewardedVideo");
                 hintPnts += 5;
-                hintText.text = (hintPnts).ToString();
+                hintText.text = hintPnts.ToString();
                 adsob.SetActive(false);
                 PlayerPrefs.SetInt("hintpoints", hintPnts);
             }
@@ -248,7 +248,7 @@ public class ManagerScripts : MonoBehaviour
         {
             lvl++;
 
-            leveltext.text = ("Level: " + lvl.ToString());
+            leveltext.text = "Level: " + lvl.ToString();
 
             PlayerPrefs.SetInt("levelup",lvl);
         }
@@ -257,7 +257,7 @@ public class ManagerScripts : MonoBehaviour
         {
             hintPnts = 10;
 
-            hintText.text = (hintPnts).ToString();
+            hintText.text = hintPnts.ToString();
 
             PlayerPrefs.SetInt("hintpoints",hintPnts);
 			//bonus for newly downloaded games
@@ -309,7 +309,7 @@ public class ManagerScripts : MonoBehaviour
                 {
                     Advertisement.Show("rewardedVideo");
                     hintPnts += 5;
-                    hintText.text = (hintPnts).ToString();
+                    hintText.text = hintPnts.ToString();
                     PlayerPrefs.SetInt("hintpoints", hintPnts);
                     skipads = 0;
 
@@ -341,7 +341,7 @@ public class ManagerScripts : MonoBehaviour
 
             PlayerPrefs.SetInt("levelup",lvl);
 
-            leveltext.text = ("Level: " + lvl.ToString());
+            leveltext.text = "Level: " + lvl.ToString();
         }
     }
     //-----
@@ -521,7 +521,7 @@ public class ManagerScripts : MonoBehaviour
     {
         int i = PlayerPrefs.GetInt("Quiz");
 
-        int j = UnityEngine.PlayerPrefs.GetInt("Quizz");
+        int j = PlayerPrefs.GetInt("Quizz");
 
         if(hintPnts <= 4)
         {
@@ -546,7 +546,7 @@ public class ManagerScripts : MonoBehaviour
 
             hintPnts -= 5;
 
-            hintText.text = (hintPnts).ToString();
+            hintText.text = hintPnts.ToString();
 
             PlayerPrefs.SetInt("hintpoints", hintPnts);
         }
