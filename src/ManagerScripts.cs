@@ -467,22 +467,14 @@ public class ManagerScripts : MonoBehaviour
 
         for (int i = 0; i <= QuizTwo_.Length - 1; i++)
         {
-            int j = 100;
-
-            j = j + i;
-
-            QuizTwo_[i] = GameObject.Find("Quiz (" + j + ")");
+            QuizTwo_[i] = GameObject.Find("Quiz (" + (100 + i) + ")");
 
             QuizTwo_[i].SetActive(false);
         }
 
         for (int i = 0; i <= QuizThree_.Length - 1; i++)
         {
-            int j = 200;
-
-            j = j + i;
-
-            QuizThree_[i] = GameObject.Find("Quiz (" + j + ")");
+            QuizThree_[i] = GameObject.Find("Quiz (" + (200 + i) + ")");
 
             QuizThree_[i].SetActive(false);
         }
@@ -496,22 +488,14 @@ public class ManagerScripts : MonoBehaviour
 
         for (int i = 0; i <= HintTwo_.Length - 1; i++)
         {
-            int j = 100;
-
-            j = j + i;
-
-            HintTwo_[i] = GameObject.Find("Hint (" + j + ")");
+            HintTwo_[i] = GameObject.Find("Hint (" + (100 + i) + ")");
 
             HintTwo_[i].SetActive(false);
         }
 
         for (int i = 0; i <= HintThree_.Length - 1; i++)
         {
-            int j = 200;
-
-            j = j + i;
-
-            HintThree_[i] = GameObject.Find("Hint (" + j + ")");
+            HintThree_[i] = GameObject.Find("Hint (" + (200 + i) + ")");
 
             HintThree_[i].SetActive(false);
         }
